@@ -1,13 +1,17 @@
 using AngleSharp.Html.Dom;
+using AngleSharp.Html.Parser;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using Sunny.UI;
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using static Obsalin.FrmUtility;
-using static Obsalin.Functions;
 using Timer = System.Timers.Timer;
 
 namespace Obsalin
@@ -15,6 +19,200 @@ namespace Obsalin
     // ReSharper disable once UnusedMember.Global
     public partial class FrmHemnetSe : FrmWithCallBack
     {
+        private static readonly HttpClient Http = new HttpClient();
+        private readonly Random Rnd = new Random();
+        private TaskCompletionSource<bool> WaitDone;
+        /// <summary>Counts the runs, so that a run stopped while it waited ends there even after a new one started.</summary>
+        private int Run;
+
+        public AppSession Session { get; }
+        /// <summary>The site's address, without a closing slash.</summary>
+        public string SiteUrl { get; }
+
+        public FrmHemnetSe(AppSession session, string site = "https://www.hemnet.se")
+        {
+            InitializeComponent();
+            Session = session;
+            SiteUrl = site.TrimEnd('/');
+            Session.IsProcessing = false;
+            if (Category.Items.Contains(Session.Category)) Category.SelectedItem = Session.Category;
+            LimitResults.Value = Session.TargetLimit;
+            Result.Datas.AddRange(Session.Results);
+            Result.Reload();
+            BtnExportToExcel.Visible = Result.Datas.Count > 0;
+            BtnContinue.Visible = (Session.Page > 1 || Session.Targets.Count > 0) && Result.Datas.Count < Session.TargetLimit;
+        }
+
+        private async void FrmHemnetSe_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                await Browser.EnsureCoreWebView2Async();
+            }
+            catch (Exception ex)
+            {
+                App.Debug(ex.Message, nameof(Browser));
+            }
+        }
+
+        private void Browser_CoreWebView2InitializationCompleted(object sender, CoreWebView2InitializationCompletedEventArgs e)
+        {
+            if (!e.IsSuccess) return;
+            Browser.Visible = true;
+            dd();
+            Browser.Source = new Uri(SiteUrl);
+        }
+
+        private void BtnProses_Click(object sender, EventArgs e)
+        {
+            if (Session.IsProcessing)
+            {
+                de();
+                return;
+            }
+            if (Session.Category != Category.Text)
+            {
+                Session.Page = 1;
+                Session.Targets.Clear();
+            }
+            Session.Category = Category.Text;
+            Session.TargetLimit = (int)LimitResults.Value;
+            db();
+        }
+
+        private void BtnContinue_Click(object sender, EventArgs e)
+        {
+            db();
+        }
+
+        private void BtnOtherOptions_Click(object sender, EventArgs e)
+        {
+            using (var form = new FrmHemnetSeSetting(Session)) form.ShowDialog(this);
+        }
+
+        private void BtnExportToExcel_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new SaveFileDialog { Filter = "CSV (*.csv)|*.csv", FileName = "leads.csv" })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK) ExportCsv(dialog.FileName);
+            }
+        }
+
+        /// <summary>Writes the leads as CSV in UTF-8 with a BOM, which Excel needs to read å, ä and ö.</summary>
+        internal void ExportCsv(string path)
+        {
+            var props = typeof(Lead).GetProperties();
+            var rows = Result.Datas.Select(lead => props.Select(p => (string)p.GetValue(lead) ?? ""));
+            var lines = new[] { props.Select(p => p.Name) }.Concat(rows)
+                .Select(row => string.Join(",", row.Select(v => "\"" + v.Replace("\"", "\"\"") + "\"")));
+            File.WriteAllLines(path, lines, new UTF8Encoding(true));
+        }
+
+        private void TimerWaiting_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
+        {
+            dc();
+            WaitDone.TrySetResult(true);
+        }
+
+        private void timerSaveSetting_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
+        {
+            SaveSession(true);
+        }
+
+        /// <summary>Writes the session with its leads and logs to <see cref="Program.SessionFile"/>.</summary>
+        /// <param name="duringRun">A save while a run goes: skipped once the run has ended.</param>
+        private void SaveSession(bool duringRun)
+        {
+            if (duringRun && !Session.IsProcessing) return;
+            Session.SetData(Result.Datas, Session.Logs);
+            File.WriteAllText(Program.SessionFile, JsonConvert.SerializeObject(Session, Formatting.Indented));
+        }
+
+        /// <summary>Waits a random whole number of seconds from min to max, showing Waiting.</summary>
+        private Task Wait(int min, int max)
+        {
+            int seconds = Rnd.Next(min, max + 1);
+            WaitDone = new TaskCompletionSource<bool>();
+            if (seconds <= 0) return Task.CompletedTask;
+            Waiting.Visible = true;
+            TimerWaiting.Interval = seconds * 1000;
+            TimerWaiting.Start();
+            return WaitDone.Task;
+        }
+
+        private static async Task<IHtmlDocument> Fetch(string url)
+        {
+            // The page is read before the parser is made: under Mono, an AngleSharp parser made
+            // before the first request keeps that request from ever being sent.
+            var html = await Http.GetStringAsync(url);
+            return new HtmlParser().ParseDocument(html);
+        }
+
+        private static string TextOf(IHtmlDocument page, string selector)
+        {
+            return page.QuerySelector(selector)?.TextContent.Trim() ?? "";
+        }
+
+        private bool Stopped(int run) => run != Run || !Session.IsProcessing;
+
+        /// <summary>
+        /// The main process: reads the list pages of Session.Category from Session.Page on, queues their
+        /// listings in Session.Targets and makes a lead of each detail page, until TargetLimit is reached
+        /// or the listings end. A stop leaves Page and Targets where they are, so the next run goes on.
+        /// </summary>
+        private async void GetDetail()
+        {
+            int run = ++Run;
+            var cfg = Session.Cfg;
+            var prefixes = cfg.FilterPhoneInitial.Split(Module1.SERT("寘", 1009998815), StringSplitOptions.None);
+            try
+            {
+                while (Result.Datas.Count < Session.TargetLimit)
+                {
+                    if (Session.Targets.Count == 0)
+                    {
+                        if (Session.Page == 1) await Wait(cfg.IntervalListMin, cfg.IntervalListMax);
+                        else await Wait(cfg.IntervalNextPageMin, cfg.IntervalNextPageMax);
+                        if (Stopped(run)) return;
+                        var url = $"{SiteUrl}/bostader?item_types[]={Uri.EscapeDataString(Session.Category)}&page={Session.Page}";
+                        var list = await Fetch(url);
+                        if (Stopped(run)) return;
+                        var targets = list.QuerySelectorAll("a.listing-card")
+                            .Select(a => new LeadTarget { Url = new Uri(new Uri(url), a.GetAttribute("href")).AbsoluteUri }).ToList();
+                        if (targets.Count == 0) break;
+                        Session.Targets.AddRange(targets);
+                        Session.Page++;
+                    }
+                    await Wait(cfg.IntervalDetailMin, cfg.IntervalDetailMax);
+                    if (Stopped(run)) return;
+                    var target = Session.Targets[0];
+                    var page = await Fetch(target.Url);
+                    if (Stopped(run)) return;
+                    Session.Targets.RemoveAt(0);
+                    var lead = new Lead
+                    {
+                        Url = target.Url,
+                        Address = TextOf(page, ".address"),
+                        Price = TextOf(page, ".price"),
+                        BrokerName = TextOf(page, ".broker-name"),
+                        BrokerPhone = TextOf(page, ".broker-phone"),
+                    };
+                    if (cfg.IsSaveOnlyHasPhone && lead.BrokerPhone == "") continue;
+                    if (cfg.FilterPhoneInitial != "" && !prefixes.Any(lead.BrokerPhone.StartsWith)) continue;
+                    Result.Datas.Add(lead);
+                    Result.Reload();
+                    dg();
+                }
+                df();
+            }
+            catch (Exception ex)
+            {
+                Session.Logs.Add(new Log { Time = DateTime.Now, Message = ex.Message });
+                App.Debug(ex.Message, nameof(GetDetail));
+                if (!Stopped(run)) df();
+            }
+        }
+
         private void db()
         {
             BtnContinue.Visible = false;
@@ -35,6 +233,8 @@ namespace Obsalin
                 BtnProses.Enabled = true;
                 timerSaveSetting.Enabled = true;
                 timerSaveToDb.Enabled = true;
+                Progres.Maximum = Session.TargetLimit;
+                Progres.Value = Math.Min(Result.Datas.Count, Session.TargetLimit);
 
                 //lanjutkan di proses utama
                 GetDetail();

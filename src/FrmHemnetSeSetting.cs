@@ -1,6 +1,5 @@
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
-using WebView2.DevTools.Dom;
 using Newtonsoft.Json;
 using Sunny.UI;
 using System;
@@ -86,6 +85,18 @@ namespace Obsalin
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
         {
             Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
+        }
+
+        /// <summary>Each interval box is named as its AppSettings value; text that is no whole number leaves it alone.</summary>
+        private void Interval_TextChanged(object sender, EventArgs e)
+        {
+            var box = (UITextBox)sender;
+            if (int.TryParse(box.Text, out int value)) typeof(AppSettings).GetProperty(box.Name).SetValue(Session.Cfg, value);
+        }
+
+        private void FilterUrls_TextChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.FilterUrls = FilterUrls.Text;
         }
 
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
