@@ -16,6 +16,7 @@ namespace Obsalin
             DataSource = Source;
             ReadOnly = true;
             AllowUserToAddRows = false;
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
 
         /// <summary>Shows what <see cref="Datas"/> holds now.</summary>
