@@ -59,7 +59,7 @@ namespace Obsalin
         {
             if (!e.IsSuccess) return;
             Browser.Visible = true;
-            dd();
+            InitFilterUrls();
             Browser.Source = new Uri(SiteUrl);
         }
 
@@ -67,7 +67,7 @@ namespace Obsalin
         {
             if (Session.IsProcessing)
             {
-                de();
+                StopProcess();
                 return;
             }
             if (Session.Category != Category.Text)
@@ -77,12 +77,12 @@ namespace Obsalin
             }
             Session.Category = Category.Text;
             Session.TargetLimit = (int)LimitResults.Value;
-            db();
+            StartProcess();
         }
 
         private void BtnContinue_Click(object sender, EventArgs e)
         {
-            db();
+            StartProcess();
         }
 
         private void BtnOtherOptions_Click(object sender, EventArgs e)
@@ -110,7 +110,7 @@ namespace Obsalin
 
         private void TimerWaiting_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            dc();
+            StopWaiting();
             WaitDone.TrySetResult(true);
         }
 
@@ -201,19 +201,19 @@ namespace Obsalin
                     if (cfg.FilterPhoneInitial != "" && !prefixes.Any(lead.BrokerPhone.StartsWith)) continue;
                     Result.Datas.Add(lead);
                     Result.Reload();
-                    dg();
+                    IncrementProgress();
                 }
-                df();
+                FinishProcess();
             }
             catch (Exception ex)
             {
                 Session.Logs.Add(new Log { Time = DateTime.Now, Message = ex.Message });
                 App.Debug(ex.Message, nameof(GetDetail));
-                if (!Stopped(run)) df();
+                if (!Stopped(run)) FinishProcess();
             }
         }
 
-        private void db()
+        private void StartProcess()
         {
             BtnContinue.Visible = false;
 
@@ -241,7 +241,7 @@ namespace Obsalin
             }
         }
 
-        private void dc()
+        private void StopWaiting()
         {
             //hentikan timer
             TimerWaiting.Stop();
@@ -249,7 +249,7 @@ namespace Obsalin
             Waiting.Visible = false;
         }
 
-        private void dd()
+        private void InitFilterUrls()
         {
             //mendapatkan filter url
             if (!string.IsNullOrEmpty(Session.Cfg.FilterUrls))
@@ -260,7 +260,7 @@ namespace Obsalin
         }
 
         //gunakan async void pada method tombol kontrol agar dapat menggunakan await
-        private async void de()
+        private async void StopProcess()
         {
             //"memberhentikan proses tidak akan langsung membatalkan proses tapi menunggu untuk melanjutkan
             Session.IsStopScroll = true;
@@ -292,7 +292,7 @@ namespace Obsalin
             SaveSession(false);
         }
 
-        private void df()
+        private void FinishProcess()
         {
             //block semua proses
             Session.IsStopScroll = true;
@@ -326,7 +326,7 @@ namespace Obsalin
             SaveSession(false);
         }
 
-        private void dg()
+        private void IncrementProgress()
         {
             Progres.Value += 1;
         }
