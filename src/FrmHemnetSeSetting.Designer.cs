@@ -66,7 +66,7 @@ namespace Obsalin
             MaximizeBox = false;
             MinimizeBox = false;
 
-            Load += FrmAutomartLkSetting_Load;
+            Load += FrmHemnetSeSetting_Load;
             BtnReset.Click += BtnReset_Click;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

@@ -68,7 +68,7 @@ namespace Obsalin
             if (SdhInit) SetFilterPhoneInitial();
         }
 
-        private void FrmAutomartLkSetting_Load(object sender, EventArgs e)
+        private void FrmHemnetSeSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
             SdhInit = true;
