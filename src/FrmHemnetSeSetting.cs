@@ -149,7 +149,7 @@ namespace Obsalin
         public void SetFilterPhoneInitial()
         {
             var x = "";
-            string e = Module1.SERT("\0", 475789519);
+            string info = Module1.SERT("\0", 475789519);
             try
             {
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(Module1.SERT("빥", 1707327038), "");
@@ -165,9 +165,9 @@ namespace Obsalin
                         foreach (string p in split)
                         {
                             newphoneformat.Add(x + p + Module1.SERT("窞窞", 327383778));
-                        };
+                        }
 
-                        e = string.Join(Module1.SERT("鮈鮄", 993958816), newphoneformat);
+                        info = string.Join(Module1.SERT("鮈鮄", 993958816), newphoneformat);
                     }
                 }
             }
@@ -175,7 +175,7 @@ namespace Obsalin
             {
                 App.Debug(Module1.SERT("\0", 192517645) + ex.Message, Module1.SERT("癵療療癟療", 1511880236));
             }
-            FilterPhoneInitialInfo.Text = e + Module1.SERT("텢텬", 614256968) + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = info + Module1.SERT("텢텬", 614256968) + CT.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
